@@ -1,0 +1,3 @@
+public class GameFailled {
+    public static bool GameFailPanel;
+}

@@ -1,0 +1,2 @@
+// Stand-in: Unity's UI namespace.
+namespace UnityEngine.UI;
