@@ -51,7 +51,7 @@ public class GameObject {
     }
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
     public void SendMessage(string methodName, params object[] value) {
-        foreach (var component in components.ToList())
+        foreach (var component in components)
             component.GetType().GetMethod(methodName, BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(component, value);
     }
     public static GameObject FindGameObjectWithTag(string tag) => all.Find(o => o.activeSelf && o.tag == tag);
@@ -93,7 +93,7 @@ public static class Engine {
     public static List<(float time, GameObject target, string methodName)> queue = [];
     public static void Run(float seconds) {
         for (var end = Time.time + seconds; Time.time < end - Time.deltaTime / 2; Time.time += Time.deltaTime) {
-            foreach (var o in GameObject.all.ToList().Where(o => o.activeSelf)) {
+            foreach (var o in GameObject.all.Where(o => o.activeSelf)) {
                 if (Time.time == 0) o.SendMessage("Start");
                 o.SendMessage("Update");
             }
